@@ -1,0 +1,64 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace CaltaDex
+{
+    /// <summary>
+    /// Heat row of a furnace log, linked to FuranceLogSheet by FuranceId.
+    /// </summary>
+    public class FuranceLogSheetIRN1
+    {
+        [Key]
+        public int IRN1ID { get; set; }
+        /// <summary>
+        /// Must match FuranceLogSheet.FuranceId.
+        /// </summary>
+        public int FuranceId { get; set; }
+        public string? HeatNo { get; set; }
+        public string? CuNo { get; set; }
+        public string? MetalGrade { get; set; }
+        public string? LiningHtNo { get; set; }
+        public string? StartNo { get; set; }
+        public string? StopTime { get; set; }
+        public string? VoltageInPanel { get; set; }
+        public string? KWInPanel { get; set; }
+        public string? CE { get; set; }
+        public string? Carbon { get; set; }
+        public string? Silicon { get; set; }
+        /// <summary>
+        /// Additions are decimals, while AddedSilicon is text.
+        /// </summary>
+        public decimal AddedCarbon { get; set; }
+        public decimal AddedFerroSilicon { get; set; }
+        public decimal BunchWeight { get; set; }
+        public string? AddedSilicon { get; set; }
+        public string? PouredBoxNo { get; set; }
+        public string? DrgNo { get; set; }
+        public string? TappingTemp { get; set; }
+        /// <summary>
+        /// Spare free-text columns with no meaning fixed here.
+        /// </summary>
+        public string? Other1 { get; set; }
+        public string? Other2 { get; set; }
+        public string? Other3 { get; set; }
+        public string? Other4 { get; set; }
+
+
+        /// <summary>
+        /// Dates and totals are text, so totaltime is not derived here.
+        /// </summary>
+        public string? startdate { get; set; }
+        public string? enddate { get; set; }
+        public string? totaltime { get; set; }
+        public string? totalminit { get; set; }
+
+
+        public string? DesignName { get; set; }
+
+        /// <summary>
+        /// Decimal, like the other Added values.
+        /// </summary>
+        public decimal AddedCrcScrap { get; set; }
+
+
+    }
+}
