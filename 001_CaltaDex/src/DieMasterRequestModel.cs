@@ -18,22 +18,22 @@ namespace CaltaDex
         }
 
         [Key]
-        public int DieMasterId { get; set; }
-        public int DrawingNo { get; set; }
-        public int DieTypeId { get; set; }
-        public int MetalGradeId { get; set; }
+        public int? DieMasterId { get; set; }
+        public int? DrawingNo { get; set; }
+        public int? DieTypeId { get; set; }
+        public int? MetalGradeId { get; set; }
         /// <summary>
         /// NoOfCavities is decimal, not int.
         /// </summary>
-        public decimal NoOfCavities { get; set; }
-        public int CoreTypeId { get; set; }
-        public decimal CastingWeight { get; set; }
-        public decimal NetWeight { get; set; }
-        public decimal FinishWeight { get; set; }
+        public decimal? NoOfCavities { get; set; }
+        public int? CoreTypeId { get; set; }
+        public decimal? CastingWeight { get; set; }
+        public decimal? NetWeight { get; set; }
+        public decimal? FinishWeight { get; set; }
         /// <summary>
         /// SurfaceTreatment is an int code.
         /// </summary>
-        public int SurfaceTreatment { get; set; }
+        public int? SurfaceTreatment { get; set; }
         public bool HeatTreatment { get; set; }
         public bool Anodizing { get; set; }
         /// <summary>

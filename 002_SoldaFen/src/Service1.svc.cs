@@ -6,7 +6,6 @@ using CaltaDex;
 using System.Web;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
 using SoldaFen.ContextClass;
 
 namespace SoldaFen
