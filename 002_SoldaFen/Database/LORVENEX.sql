@@ -6,6 +6,8 @@
 -- a header. Codes that a row holds as text (a unit, an item) are joined as text to their master for
 -- the display name.
 
+SET client_min_messages = warning;
+
 DO $$
 DECLARE f regprocedure;
 BEGIN
@@ -144,4 +146,13 @@ CREATE FUNCTION sp_DieMaster_Update(pDieMasterId int, pDrawingNo int, pDieTypeId
         FinishWeight = pFinishWeight, SurfaceTreatment = pSurfaceTreatment, HeatTreatment = pHeatTreatment,
         Anodizing = pAnodizing, SpecialTest = pSpecialTest, ModifiedBy = pModifiedBy
         WHERE DieMasterId = pDieMasterId RETURNING 1)
+    SELECT count(*)::int FROM w $$;
+
+-- Admin sign-in: the matching admin's id, or -101 for a wrong user name or password.
+CREATE FUNCTION Sp_Admin_Login(pUserName text, pPassword text, OUT ReturnValue int, OUT Admin_Id int) LANGUAGE sql AS $$
+    SELECT CASE WHEN a.Admin_Id IS NULL THEN -101 ELSE 1 END, COALESCE(a.Admin_Id, 0)
+    FROM (SELECT 1) one LEFT JOIN AdminLogin a ON a.UserName = pUserName AND a.Password = pPassword $$;
+
+CREATE FUNCTION Sp_AdminChangeMaster_Edit(pAdmin_Id int, pPassword text) RETURNS int LANGUAGE sql AS $$
+    WITH w AS (UPDATE AdminLogin SET Password = pPassword WHERE Admin_Id = pAdmin_Id RETURNING 1)
     SELECT count(*)::int FROM w $$;
