@@ -1,6 +1,6 @@
 -- The LORVENEX database (PostgreSQL): its tables, the Errors rows and one function for each stored
 -- procedure that a context calls, under the procedure's name. Loading it again keeps the tables and
--- their rows and makes every function anew.
+-- their rows and makes every procedure anew.
 -- A write returns the number of rows it wrote, or a negative code that has a row in Errors. A read
 -- takes its ids as filters: 0 for all rows, another value for that row; (0, header) for the rows of
 -- a header. Codes that a row holds as text (a unit, an item) are joined as text to their master for
@@ -11,7 +11,7 @@ SET client_min_messages = warning;
 DO $$
 DECLARE f regprocedure;
 BEGIN
-    FOR f IN SELECT p.oid::regprocedure FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace LOOP
+    FOR f IN SELECT p.oid::regprocedure FROM pg_proc p WHERE p.pronamespace = 'public'::regnamespace AND p.proname LIKE 'sp%' LOOP
         EXECUTE 'DROP FUNCTION ' || f || ' CASCADE';
     END LOOP;
 END $$;
@@ -113,8 +113,9 @@ CREATE FUNCTION sp_DieMaster_GetAll()
     RETURNS TABLE (DieMasterId int, DieTypeName text, Grade_Name text, NoOfCavities numeric, CoreTypeName text,
         CastingWeight numeric, NetWeight numeric, FinishWeight numeric, SurfaceTreatment int, HeatTreatment boolean,
         Anodizing boolean, SpecialTest text, IsActive boolean) LANGUAGE sql AS $$
-    SELECT d.DieMasterId, t.TypeName, g.Grade_Name, d.NoOfCavities, c.TypeName, d.CastingWeight, d.NetWeight, d.FinishWeight,
-        d.SurfaceTreatment, d.HeatTreatment, d.Anodizing, d.SpecialTest, d.IsActive
+    SELECT d.DieMasterId, t.TypeName, g.Grade_Name, COALESCE(d.NoOfCavities, 0), c.TypeName, COALESCE(d.CastingWeight, 0),
+        COALESCE(d.NetWeight, 0), COALESCE(d.FinishWeight, 0), COALESCE(d.SurfaceTreatment, 0), d.HeatTreatment, d.Anodizing,
+        d.SpecialTest, d.IsActive
     FROM DieMaster d
     LEFT JOIN TypeMaster t ON t.Type_ID = d.DieTypeId
     LEFT JOIN GradeMaster g ON g.Grade_ID = d.MetalGradeId
