@@ -1,7 +1,6 @@
--- Issue 7: furnace log sheet, casting hardness, daily melting planning and daily foundry production. Each table keeps its
--- columns in the order its AddNew takes them, so that writes give VALUES in that order and reads select t.* first.
+-- Issue 7. Each table keeps its columns in the order its AddNew takes them: writes give VALUES so, reads select t.* first.
 
--- Furnace log sheet: the header, its heat rows (IRN1), its charge rows (FuranceLogSheetIRN2) and its item rows (ItemIRN2)
+-- Furnace log sheet: header, heat rows (IRN1), charge rows (FuranceLogSheetIRN2, read as IRN2 by GetAllS), item rows (ItemIRN2)
 CREATE TABLE IF NOT EXISTS FuranceLogSheet (FuranceId serial PRIMARY KEY, UnitName text, Date timestamp, DayShiftOperator text,
     Shift text, StartMeterReading text, StopMeterReading text, TotalUnits text, TotalMelting text, UnitPerKg text, IsActive text,
     UserID text, FinalYear text, Status text, NetProduction text, FloorMetal text, Rejection text, Riserweight text,
@@ -104,7 +103,6 @@ CREATE FUNCTION Sp_ItemIRN2_GetAll(pItemIRN2_ID int, pFuranceId int)
     LEFT JOIN ItemMaster i ON i.Item_Id::text = r.ItemId
     WHERE pItemIRN2_ID IN (0, r.ItemIRN2_ID) AND pFuranceId IN (0, r.FuranceId) ORDER BY r.ItemIRN2_ID $$;
 
--- The charge rows in the shape of the item rows (IRN2ID as ItemIRN2_ID, Fesilicon as FERROSILICON, no item fields).
 CREATE FUNCTION Sp_ItemIRN2_GetAllS(pItemIRN2_ID int, pFuranceId int)
     RETURNS TABLE (ItemIRN2_ID int, FuranceId int, ItemId text, ItemValue text, HeatNo text, CUNo text, Remarks text,
         CRCScarp text, Riser text, FloorMetal text, Turning text, RejectionScarp text, Carburiser text, FERROSILICON text,
@@ -118,8 +116,7 @@ CREATE FUNCTION Sp_ItemIRN2_GetAllS(pItemIRN2_ID int, pFuranceId int)
     FROM FuranceLogSheetIRN2 r
     WHERE pItemIRN2_ID IN (0, r.IRN2ID) AND pFuranceId IN (0, r.FuranceId) ORDER BY r.IRN2ID $$;
 
--- Casting hardness: the header (unit and process as codes in text) and its items (the item as a code in text; Date is when
--- the item was written, RH the item master's required hardness)
+-- Casting hardness: header and items (codes as text; an item's Date is when it was written, RH its item's required hardness)
 CREATE TABLE IF NOT EXISTS CASTINGHARDNES (Casting_Id serial PRIMARY KEY, Date text, Unit text, ProcessName text, IsActive text,
     UserID text, FinalYear text, Status text);
 CREATE TABLE IF NOT EXISTS CASTINGHARDNESItems (CastingHardnessItem_ID serial PRIMARY KEY, Casting_Id int, Item text,
@@ -221,8 +218,7 @@ CREATE FUNCTION Sp_DailyMaltingoneMaster_GetAll(pMaltingplanId int, pMaltingplan
     LEFT JOIN EmployeeMaster e ON e.EmployeeId = r.DieoperatorName
     WHERE pMaltingplanning1 IN (0, r.Maltingplanning1) AND pMaltingplanId IN (0, r.MaltingplanId) ORDER BY r.Maltingplanning1 $$;
 
--- Daily foundry production: the sheet (unit, metal and operators as ids; die operators four to six come as text, an empty
--- one is 0) and its heat, item and degassing rows
+-- Daily foundry production: sheet, heat, item and degassing rows (die operators four to six come as text; empty is 0)
 CREATE TABLE IF NOT EXISTS DailyFoundryProduction (FpId serial PRIMARY KEY, Date timestamp, DocNo text, Unitid int, MetalId int,
     Meltingoperatorone int, Meltingoperatortwo int, Dieoperatorone int, Dieoperatortwo int, Dieoperatorthree int,
     Opreading text, Clreading text, FcStarttime text, FcFinishtime text, PowerAverage text, DrossWeight text,
