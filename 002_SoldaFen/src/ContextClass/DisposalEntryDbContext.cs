@@ -108,7 +108,11 @@ namespace SoldaFen.ContextClass
 
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    // A transaction that the commit or the server has already ended cannot be rolled back.
+                    if (dbTran.UnderlyingTransaction.Connection != null)
+                    {
+                        dbTran.Rollback();
+                    }
                     // -1 is forced here, so a caller cannot tell a thrown exception from a
                     // procedure that itself returned -1 except by reading errorDesc.
                     retVal = -1;
@@ -165,7 +169,11 @@ namespace SoldaFen.ContextClass
 
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    // A transaction that the commit or the server has already ended cannot be rolled back.
+                    if (dbTran.UnderlyingTransaction.Connection != null)
+                    {
+                        dbTran.Rollback();
+                    }
                     retVal = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

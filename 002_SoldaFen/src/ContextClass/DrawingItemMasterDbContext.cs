@@ -84,7 +84,11 @@ namespace SoldaFen.ContextClass
 
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    // A transaction that the commit or the server has already ended cannot be rolled back.
+                    if (dbTran.UnderlyingTransaction.Connection != null)
+                    {
+                        dbTran.Rollback();
+                    }
                     retVal = -1;
                     // Any exception, including from Commit, is reported as -1 plus its message.
                     errorDesc = Convert.ToString(ex.Message);
@@ -136,7 +140,11 @@ namespace SoldaFen.ContextClass
 
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    // A transaction that the commit or the server has already ended cannot be rolled back.
+                    if (dbTran.UnderlyingTransaction.Connection != null)
+                    {
+                        dbTran.Rollback();
+                    }
                     retVal = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }

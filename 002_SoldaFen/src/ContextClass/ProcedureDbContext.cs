@@ -70,7 +70,11 @@ namespace SoldaFen.ContextClass
                 }
                 catch (Exception ex)
                 {
-                    dbTran.Rollback();
+                    // A transaction that the commit or the server has already ended cannot be rolled back.
+                    if (dbTran.UnderlyingTransaction.Connection != null)
+                    {
+                        dbTran.Rollback();
+                    }
                     retVal = -1;
                     errorDesc = Convert.ToString(ex.Message);
                 }
