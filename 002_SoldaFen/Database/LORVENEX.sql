@@ -312,7 +312,7 @@ CREATE FUNCTION Sp_MachinMaster_Edit(pId int, pMachinTypeId int, pMachinName tex
 CREATE FUNCTION Sp_MachinMaster_GetAll(pId int) RETURNS TABLE (Id int, MachinTypeId int, MachinName text) LANGUAGE sql AS $$
     SELECT t.Id, COALESCE(t.MachinTypeId, 0), t.MachinName FROM MachinMaster t WHERE pId IN (0, t.Id) ORDER BY t.Id $$;
 
--- The item, customer, employee and vendor masters (tables in LORVENEX.sql), item details, vendor items, user rights.
+-- The item, customer, employee and vendor masters, item details, vendor items, user rights.
 
 -- Item master: Type, MetalType, MetalGrade hold type, metal, grade codes as text; an empty or null IsActive reads every item.
 CREATE FUNCTION Sp_ItemMaster_AddNew(pDesignName text, pType text, pMetalType text, pOp_Stock text, pMinimumLevel text,
@@ -778,7 +778,7 @@ CREATE FUNCTION Sp_DespatchEntry_GetAll(pDespatchId int)
     LEFT JOIN VendorMaster v ON v.Vendor_Id::text = d.VendorName
     WHERE pDespatchId IN (0, d.DespatchId) ORDER BY d.DespatchId $$;
 
--- Issue 8: heat treatment, CNC machine, hardness, anodizing, galvanizing, short machine and fettling production.
+-- Heat treatment, CNC machine, hardness, anodizing, galvanizing, short machine and fettling production.
 
 -- Heat treatment
 CREATE TABLE IF NOT EXISTS HeatTreatment (HeatId serial PRIMARY KEY, DocNo text, Metaltype int, Date timestamp, DrawingNo text,
@@ -1189,7 +1189,7 @@ CREATE FUNCTION Sp_FettlingProductionOne_GetAll(pId int, pFettlingProductionId i
     LEFT JOIN ItemMaster i ON i.Item_Id::text = f.itemId
     WHERE pId IN (0, f.Id) AND pFettlingProductionId IN (0, f.FettlingProductionId) ORDER BY f.Id $$;
 
--- Issue 7. Each table keeps its columns in the order its AddNew takes them: writes give VALUES so, reads select t.* first.
+-- From here on each table keeps its columns in the order its AddNew takes them: writes give VALUES so, reads select t.* first.
 
 -- Furnace log sheet: header, heat rows (IRN1), charge rows (FuranceLogSheetIRN2, read as IRN2 by GetAllS), item rows (ItemIRN2)
 CREATE TABLE IF NOT EXISTS FuranceLogSheet (FuranceId serial PRIMARY KEY, UnitName text, Date timestamp, DayShiftOperator text,
