@@ -9,7 +9,7 @@ namespace SoldaFen.Tests
     /// <summary>
     /// Disposal entry, drawing item master and die master, and the rules of their contexts.
     /// </summary>
-    public class GivenContextsTests
+    public class DisposalDrawingItemAndDieTests
     {
         readonly Service1 service = new Service1();
         readonly DateTime date = new DateTime(2026, 3, 1, 8, 30, 0);
