@@ -2,7 +2,7 @@
 # Builds the back end and starts what it needs on this machine: PostgreSQL with the LORVENEX
 # database and its schema, and the SQL Server stand-in of stubs/SqlServer in front of it.
 #   ./run.sh test    then runs the tests
-#   ./run.sh start   then serves Service1 at the address of 002_SoldaFen/App.config
+#   ./run.sh start   then serves Service1 at the address of SoldaFen/App.config
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -22,7 +22,7 @@ as_postgres "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname = 'lorvenex'\"" | 
     as_postgres "psql -qc \"CREATE ROLE lorvenex LOGIN PASSWORD 'lorvenex'\""
 as_postgres "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = 'LORVENEX'\"" | grep -q 1 ||
     as_postgres "createdb -O lorvenex LORVENEX"
-PGPASSWORD=lorvenex psql -h 127.0.0.1 -U lorvenex -d LORVENEX -v ON_ERROR_STOP=1 -q -f 002_SoldaFen/Database/LORVENEX.sql
+PGPASSWORD=lorvenex psql -h 127.0.0.1 -U lorvenex -d LORVENEX -v ON_ERROR_STOP=1 -q -f SoldaFen/Database/LORVENEX.sql
 
 # The stand-in listens on the port of the connection string.
 pkill -f 'SqlServer.dll' || true
@@ -34,7 +34,7 @@ done
 
 case "${1:-test}" in
 start)
-    exec mono 002_SoldaFen/bin/Debug/net48/SoldaFen.exe
+    exec mono SoldaFen/bin/Debug/net48/SoldaFen.exe
     ;;
 test)
     runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
