@@ -24,7 +24,7 @@ namespace SoldaFen.ContextClass
             this.Database.Connection.ConnectionString = ConfigurationManager.ConnectionStrings["LORVENEXConnectionStrings"].ConnectionString;
         }
 
-        public DbSet<DieMasterRequestModel> User { get; set; }
+        public DbSet<DieMasterRequestModel> DieMasters { get; set; }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {

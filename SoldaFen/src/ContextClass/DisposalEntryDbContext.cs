@@ -25,7 +25,7 @@ namespace SoldaFen.ContextClass
 
 
 
-        public DbSet<DisposalEntry> User { get; set; }
+        public DbSet<DisposalEntry> DisposalEntries { get; set; }
 
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
